@@ -256,12 +256,10 @@ public class script_karakter : MonoBehaviour {
 
 
 			leg_lower_right_stat.color = loadSkinColor (scriptDatas.skincolor);
-			// The width is taken from the arm stat, while the overlay alpha below is taken from
-			// calf.
-			leg_lower_right_szeles_stat.rectTransform.sizeDelta=new Vector2 (20 + (29*scriptDatas.arm)*0.01f, 124);
+			leg_lower_right_szeles_stat.rectTransform.sizeDelta=new Vector2 (20 + (29*scriptDatas.calf)*0.01f, 124);
 			leg_lower_right_szeles_stat.color = loadSkinColor (scriptDatas.skincolor);
 
-			leg_lower_right_tonus_stat.rectTransform.sizeDelta=new Vector2 (20 + (29*scriptDatas.arm)*0.01f, 124); 
+			leg_lower_right_tonus_stat.rectTransform.sizeDelta=new Vector2 (20 + (29*scriptDatas.calf)*0.01f, 124); 
 			leg_lower_right_tonus_stat.color=new Color(1.0f,1.0f,1.0f,(scriptDatas.calf * alpha)); 
 
 
@@ -274,10 +272,10 @@ public class script_karakter : MonoBehaviour {
 
 
 			leg_lower_left_stat.color = loadSkinColor (scriptDatas.skincolor);
-			leg_lower_left_szeles_stat.rectTransform.sizeDelta=new Vector2 (22 + (27*scriptDatas.arm)*0.01f, 123);
+			leg_lower_left_szeles_stat.rectTransform.sizeDelta=new Vector2 (22 + (27*scriptDatas.calf)*0.01f, 123);
 			leg_lower_left_szeles_stat.color = loadSkinColor (scriptDatas.skincolor);
 
-			leg_lower_left_tonus_stat.rectTransform.sizeDelta=new Vector2 (22 + (27*scriptDatas.arm)*0.01f, 123); 
+			leg_lower_left_tonus_stat.rectTransform.sizeDelta=new Vector2 (22 + (27*scriptDatas.calf)*0.01f, 123); 
 			leg_lower_left_tonus_stat.color=new Color(1.0f,1.0f,1.0f,(scriptDatas.calf * alpha)); 
 
 
