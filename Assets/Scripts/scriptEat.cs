@@ -5,8 +5,8 @@ public class scriptEat : MonoBehaviour
 
 	void Start(){
 		// Range excludes 5, so values are 1 to 4: a one-in-four chance of an ad.
-		int Adventure = Random.Range (1, 5);
-		if (Adventure == 2) {
+		int adChance = Random.Range (1, 5);
+		if (adChance == 2) {
 			AirScript.showCachedAirSmartWallAd();
 		}
 	}

@@ -267,40 +267,40 @@ public class scriptHUD : MonoBehaviour {
     /// again while the pop-up is animating changes only the text, and the animation carries on from
     /// where it is.
     /// </summary>
-    public static void MuscleUp(int text)
+    public static void MuscleUp(int plus)
     {
-        if (text > 0) {
-            txtMusclePlus.text = "+" + text+"%";
+        if (plus > 0) {
+            txtMusclePlus.text = "+" + plus+"%";
         }
         else
         {
-            txtMusclePlus.text = text.ToString()+"%";
+            txtMusclePlus.text = plus.ToString()+"%";
         }
         muscle_up = true;
     }
 
-    public static void EnergyUp(int text)
+    public static void EnergyUp(int plus)
     {
-        if (text > 0)
+        if (plus > 0)
         {
-            txtEnergyPlus.text = "+" + text+"%";
+            txtEnergyPlus.text = "+" + plus+"%";
         }
         else
         {
-            txtEnergyPlus.text = text.ToString() + "%";
+            txtEnergyPlus.text = plus.ToString() + "%";
         }
         energy_up = true;
     }
 
-    public static void FatUp(int text)
+    public static void FatUp(int plus)
     {    
-        if (text > 0)
+        if (plus > 0)
         {
-            txtFatPlus.text = "+" + text+"%";
+            txtFatPlus.text = "+" + plus+"%";
         }
         else
         {
-            txtFatPlus.text = text.ToString() + "%";
+            txtFatPlus.text = plus.ToString() + "%";
         }
         fat_up = true;
     }
