@@ -33,7 +33,7 @@ public class scriptSupplement : MonoBehaviour {
     /// </summary>
     public void cucc1()
     {
-        if (scriptDatas.trainings >= 5)
+        if (scriptDatas.trainings >= ttalap)
         {
             scriptDatas.SetCucc(1,3);
             scriptDatas.trainings = 0;
@@ -52,7 +52,7 @@ public class scriptSupplement : MonoBehaviour {
             scriptHUD.showBubi("YOU NEED TO REACH LEVEL 3!");
         }
         else
-        if (scriptDatas.trainings >= 5)
+        if (scriptDatas.trainings >= ttalap)
         {
             scriptDatas.SetCucc(2,2);
             scriptDatas.trainings = 0;
@@ -71,7 +71,7 @@ public class scriptSupplement : MonoBehaviour {
             scriptHUD.showBubi("YOU NEED TO REACH LEVEL 4!");
         }
         else
-        if (scriptDatas.trainings >= 5)
+        if (scriptDatas.trainings >= ttalap)
         {
             scriptDatas.SetCucc(3,3);
             scriptDatas.trainings = 0;
@@ -90,7 +90,7 @@ public class scriptSupplement : MonoBehaviour {
             scriptHUD.showBubi("YOU NEED TO REACH LEVEL 5!");
         }
         else
-        if (scriptDatas.trainings >= 5)
+        if (scriptDatas.trainings >= ttalap)
         {
             scriptDatas.SetCucc(4, 3);
             scriptDatas.trainings = 0;
@@ -118,7 +118,7 @@ public class scriptSupplement : MonoBehaviour {
     /// </summary>
     private void loadButtons()
     {
-        if (scriptDatas.trainings < 5) {
+        if (scriptDatas.trainings < ttalap) {
             btn_1.image.sprite = Resources.Load<Sprite>("gfx/supplement/btn1_lck");
             btn_2.image.sprite = Resources.Load<Sprite>("gfx/supplement/btn2_lck");
             btn_3.image.sprite = Resources.Load<Sprite>("gfx/supplement/btn3_lck");
