@@ -207,9 +207,9 @@ public class scriptHUD : MonoBehaviour {
         }
 
         //cucc
-        imgcucc1.gameObject.active = true;
         // All four item icons are switched on first, so each case only has to turn off the others.
         // Values 1 to 4 leave exactly that icon showing, and 0 or any other value hides all four.
+        imgcucc1.gameObject.active = true;
         imgcucc2.gameObject.active = true;
         imgcucc3.gameObject.active = true;
         imgcucc4.gameObject.active = true;
@@ -356,7 +356,7 @@ public class scriptHUD : MonoBehaviour {
 
     public static void hideBubi()
     {
-        btnBubi.transform.localPosition = new Vector3(-1000, -0, 0);    
+        btnBubi.transform.localPosition = new Vector3(-1000, 0, 0);    
         txtBubi.text = string.Empty; 
     }
 }

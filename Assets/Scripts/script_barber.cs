@@ -3,12 +3,12 @@ using UnityEngine.UI;
 
 public class script_barber : MonoBehaviour {
 
-    public Image haj_szakall;
-    private bool hair = true;
     /// <summary>
     /// This is the haj_szakall image in the preview. It follows the hair or facial hair set by
     /// hair, which starts true for hair.
     /// </summary>
+    public Image haj_szakall;
+    private bool hair = true;
     private static GameObject target = null;
 
 

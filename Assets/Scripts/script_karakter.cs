@@ -225,7 +225,7 @@ public class script_karakter : MonoBehaviour {
 			has_stat.color = loadSkinColor (scriptDatas.skincolor);
 			// This part is only recoloured and its overlay faded by the abs stat; its size is
 			// never changed here.
-			has_tonus_stat.color=new Color(1.0f,1.0f,1.0f,(scriptDatas.abs * alpha));; 
+			has_tonus_stat.color=new Color(1.0f,1.0f,1.0f,(scriptDatas.abs * alpha)); 
 
 
 			nyak_stat.color = loadSkinColor (scriptDatas.skincolor);
